@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace SyroDex
+{
+    public class MysqlHelper
+    {
+        /// <summary>
+        /// 连接对象
+        /// </summary>
+        private SqlConnection conn;
+        /// <summary>
+        /// 数据适配器,
+        /// </summary>
+        private SqlDataAdapter mdap;
+        /// <summary>
+        /// 数据集
+        /// </summary>
+        private DataSet dsall;
+
+        /// <summary>
+        /// 执行sql语句
+        /// </summary>
+        /// <returns>返回受影响的行数，失败时返回0</returns>
+        public int ExcueSql(string sqlstr)
+        {
+            int result = 0;
+            try
+            {
+                SqlConnection connec = new SqlConnection(connectionString);
+                connec.Open();
+                SqlCommand cmd = new SqlCommand(sqlstr, connec);
+                result = cmd.ExecuteNonQuery();
+                connec.Close();
+            }
+            catch (Exception ed)
+            {
+
+            }
+            return result;
+        }
+        public int ExcuteSqltransaction(List<string> sqlList)
+        {
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            {
+                if (connection.State == ConnectionState.Closed) connection.Open();
+                SqlTransaction sqlTransaction = connection.BeginTransaction();
+                SqlCommand cmd = new SqlCommand();
+                try
+                {
+                    foreach (string strsql in sqlList)
+                    {
+                        cmd = new SqlCommand(strsql, connection);
+                        cmd.Transaction = sqlTransaction;
+                        cmd.ExecuteNonQuery();
+                        cmd.Dispose();
+                    }
+                    sqlTransaction.Commit();
+                    return 1;
+                }
+                catch (Exception ed)
+                {
+                    sqlTransaction.Rollback();
+                    return -1;
+
+                }
+            }
+
+        }
+        public DataTable getResultset(string TableName, string clomuns, string where, string desccolumn)
+        {
+            if (String.IsNullOrEmpty(clomuns))
+            {
+                clomuns = "*";
+            }
+            DataTable data = new DataTable();
+            try
+            {
+                if (!string.IsNullOrEmpty(where))
+                {
+                    where = " where " + where;
+
+                }
+                SqlConnection connec = new SqlConnection(connectionString);
+                connec.Open();
+
+                string sqlstr = "select " + clomuns + " from " + TableName + where + " order by " + desccolumn + " desc";
+                mdap = new SqlDataAdapter(sqlstr, connec);
+                dsall = new DataSet();
+                mdap.Fill(dsall, TableName);
+                connec.Close();
+                data = dsall.Tables[0];
+            }
+            catch
+            {
+
+            }
+            return data;
+        }
+        public DataTable getResultset_Cout(string TableName, string clomuns, string where, string desccolumn, int Count)
+        {
+            if (String.IsNullOrEmpty(clomuns))
+            {
+                clomuns = "*";
+            }
+            DataTable data = new DataTable();
+            try
+            {
+                if (!string.IsNullOrEmpty(where))
+                {
+                    where = " where " + where;
+
+                }
+                SqlConnection connec = new SqlConnection(connectionString);
+                connec.Open();
+
+                string sqlstr = "select  top " + Count + clomuns + " from " + TableName + where + " order by " + desccolumn + " desc";
+                mdap = new SqlDataAdapter(sqlstr, connec);
+                dsall = new DataSet();
+                mdap.Fill(dsall, TableName);
+                connec.Close();
+                data = dsall.Tables[0];
+            }
+            catch
+            {
+
+            }
+            return data;
+        }
+        private SqlConnection m_conn = new SqlConnection();
+        string connectionString = "Data Source=203.0.113.10,1433;Initial Catalog=FC_MANAGE;User ID=sa;pwd=<DB_PASSWORD>";
+    }
+}
