@@ -370,6 +370,9 @@ namespace AlvaTro
                     }
 
                 }
+                //最后一段连续中奖/不中奖也要计入
+                LXZJ = Math.Max(LXZJ, LXZJ_Flag);
+                LXNZJ = Math.Max(LXNZJ, LXNZJ_Flag);
                 SlnName = SlnName.TrimEnd(',');
                 SlnData = SlnData.TrimEnd(',');
 

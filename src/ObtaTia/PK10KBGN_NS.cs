@@ -353,7 +353,7 @@ namespace AlvaTro
             #region
             MysqlHelper my = new MysqlHelper();
             DataTable dt = new DataTable();
-            dt = my.getResultset_Cout("PK10Model", "*", "", "time", Z_No);
+            dt = my.getResultset("PK10Model", "*", "", "time");
             string innerhtml = string.Empty;
             if (dt.Rows.Count != 0)
             {
@@ -421,7 +421,7 @@ namespace AlvaTro
                     }
                     i++;
                 }
-                
+                dataGridView1.DataSource = dts;
             }
             
         }

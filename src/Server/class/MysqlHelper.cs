@@ -131,6 +131,7 @@ namespace SyroDex
             return data;
         }
         private SqlConnection m_conn = new SqlConnection();
-        string connectionString = "Data Source=203.0.113.10,1433;Initial Catalog=FC_MANAGE;User ID=sa;pwd=<DB_PASSWORD>";
+        //连接串在App.config的FC_MANAGE中
+        string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["FC_MANAGE"].ConnectionString;
     }
 }
