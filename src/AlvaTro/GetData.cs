@@ -536,7 +536,7 @@ namespace AlvaTro
                     //获取本期的 期数 NONO
                     Model.No = NONO[i];
                     //得出 开奖 号码
-                    Model.Number = Numberdata[i];
+                    Model.Number = string.Join(",", Numberdata, i * 10, 10);
                     Model.PontX = (int)points[i].X - 4;
                     Model.PontY = (int)points[i].Y - 4;
                     ForPointList.Add(Model);
