@@ -53,25 +53,35 @@ static class Program
                     byte[] message = Receive(stream, out byte type);
                     if (message == null) return;
                     var tokens = new Tokens();
-                    switch (type)
+                    try
                     {
-                        case 0x12: // PRELOGIN
-                            tokens.Write(PreLogin());
-                            break;
-                        case 0x10: // LOGIN7
-                            tokens.LoginAck();
-                            tokens.Done(0, 0, 0);
-                            break;
-                        case 0x01: // SQL 批处理：先跳过 ALL_HEADERS
-                            int headers = BitConverter.ToInt32(message, 0);
-                            Run(db, Encoding.Unicode.GetString(message, headers, message.Length - headers), tokens);
-                            break;
-                        case 0x0E: // 事务管理请求
-                            Transaction(db, BitConverter.ToUInt16(message, BitConverter.ToInt32(message, 0)), tokens);
-                            break;
-                        default: // ATTENTION 等
-                            tokens.Done(0x20, 0, 0);
-                            break;
+                        switch (type)
+                        {
+                            case 0x12: // PRELOGIN
+                                tokens.Write(PreLogin());
+                                break;
+                            case 0x10: // LOGIN7
+                                tokens.LoginAck();
+                                tokens.Done(0, 0, 0);
+                                break;
+                            case 0x01: // SQL 批处理：先跳过 ALL_HEADERS
+                                int headers = BitConverter.ToInt32(message, 0);
+                                Execute(db, Encoding.Unicode.GetString(message, headers, message.Length - headers), tokens);
+                                break;
+                            case 0x0E: // 事务管理请求
+                                Transaction(db, BitConverter.ToUInt16(message, BitConverter.ToInt32(message, 0)), tokens);
+                                break;
+                            default: // ATTENTION 等
+                                tokens.Done(0x20, 0, 0);
+                                break;
+                        }
+                    }
+                    catch (Exception e) when (e is not IOException)
+                    {
+                        // 出错时答复 SQL Server 的错误，SqlClient 因此抛出 SqlException
+                        tokens = new Tokens();
+                        tokens.Error(e.Message);
+                        tokens.Done(0x02, 0, 0);
                     }
                     Send(stream, tokens.ToArray());
                 }
@@ -118,22 +128,6 @@ static class Program
         tokens.Done(0, 0, 0);
     }
 
-    // 执行一个批处理；出错时答复 SQL Server 的错误，SqlClient 因此抛出 SqlException
-    static void Run(SqliteConnection db, string sql, Tokens tokens)
-    {
-        var answer = new Tokens();
-        try
-        {
-            Execute(db, sql, answer);
-            tokens.Write(answer.ToArray());
-        }
-        catch (SqliteException e)
-        {
-            tokens.Error(e.Message);
-            tokens.Done(0x02, 0, 0);
-        }
-    }
-
     // SQLite 没有的 SQL Server 写法：select top N ...、int identity(1,1) primary key
     static string Rewrite(string sql)
     {
@@ -149,19 +143,18 @@ static class Program
         do
         {
             if (reader.FieldCount == 0) continue;
-            var decl = new string[reader.FieldCount];
-            for (int i = 0; i < decl.Length; i++) decl[i] = reader.GetDataTypeName(i).ToUpperInvariant();
+            var types = new char[reader.FieldCount];
+            for (int i = 0; i < types.Length; i++)
+            {
+                string decl = reader.GetDataTypeName(i).ToUpperInvariant();
+                types[i] = decl.Contains("INT") ? 'i' : decl.Contains("DATE") || decl.Contains("TIME") ? 'd' : 's';
+            }
             var rows = new List<object[]>();
             while (reader.Read())
             {
                 var row = new object[reader.FieldCount];
                 reader.GetValues(row);
                 rows.Add(row);
-            }
-            var types = new char[reader.FieldCount];
-            for (int i = 0; i < types.Length; i++)
-            {
-                types[i] = decl[i].Contains("INT") ? 'i' : decl[i].Contains("DATE") || decl[i].Contains("TIME") ? 'd' : 's';
             }
             tokens.ColMetadata(Enumerable.Range(0, types.Length).Select(reader.GetName).ToArray(), types);
             foreach (object[] row in rows) tokens.Row(row, types);
