@@ -1,7 +1,7 @@
 // SQL Server 的替身（stand-in），不是 SQL Server。
 // 在 127.0.0.1:1433 上讲 Mono 的 System.Data.SqlClient 所需的那部分 TDS 7.4：
 // PRELOGIN（答复不支持加密，因此不用 TLS）、LOGIN7（接受任何登录）、SQL 批处理、
-// 事务管理请求（begin、commit、rollback）。每条语句交给 SQLite（Microsoft.Data.Sqlite）执行。
+// 带参数命令的 RPC 请求（sp_executesql）、事务管理请求（begin、commit、rollback）。每条语句交给 SQLite（Microsoft.Data.Sqlite）执行。
 // 连接串里的数据库名（Initial Catalog）被忽略：MysqlHelper 和 dbhelper 共用同一个数据库文件，重启后数据仍在。
 // 用法：SqlServer [数据库文件，默认 FC_MANAGE.db] [启动时执行的 .sql 文件 ...]
 using System.Globalization;
@@ -62,11 +62,16 @@ static class Program
                                 break;
                             case 0x10: // LOGIN7
                                 tokens.LoginAck();
+                                // 默认排序规则，SqlClient 发送字符串参数时要用
+                                tokens.EnvChange(7, new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }, new byte[0]);
                                 tokens.Done(0, 0, 0);
                                 break;
                             case 0x01: // SQL 批处理：先跳过 ALL_HEADERS
                                 int headers = BitConverter.ToInt32(message, 0);
                                 Execute(db, Encoding.Unicode.GetString(message, headers, message.Length - headers), tokens);
+                                break;
+                            case 0x03: // RPC 请求
+                                Rpc(db, message, tokens);
                                 break;
                             case 0x0E: // 事务管理请求
                                 Transaction(db, BitConverter.ToUInt16(message, BitConverter.ToInt32(message, 0)), tokens);
@@ -128,6 +133,56 @@ static class Program
         tokens.Done(0, 0, 0);
     }
 
+    // 只支持 sp_executesql：第一个参数是语句，第二个是参数声明（不用），其余是按名字绑定的参数值
+    static void Rpc(SqliteConnection db, byte[] message, Tokens tokens)
+    {
+        var r = new BinaryReader(new MemoryStream(message));
+        r.ReadBytes(r.ReadInt32() - 4); // ALL_HEADERS
+        if (r.ReadUInt16() != 0xFFFF || r.ReadUInt16() != 10) throw new NotSupportedException("只支持 sp_executesql");
+        r.ReadUInt16(); // 选项
+        string sql = null;
+        var parameters = new List<SqliteParameter>();
+        for (int i = 0; r.BaseStream.Position < message.Length; i++)
+        {
+            string name = Encoding.Unicode.GetString(r.ReadBytes(r.ReadByte() * 2));
+            r.ReadByte(); // 状态
+            object value = Value(r);
+            if (i == 0) sql = (string)value;
+            else if (i > 1) parameters.Add(new SqliteParameter(name, value));
+        }
+        Execute(db, sql, tokens, parameters);
+    }
+
+    // 参数值：INTN、DATETIMN、NVARCHAR（不含 max），空值为 DBNull
+    static object Value(BinaryReader r)
+    {
+        byte type = r.ReadByte();
+        switch (type)
+        {
+            case 0x26:
+                r.ReadByte();
+                switch (r.ReadByte())
+                {
+                    case 0: return DBNull.Value;
+                    case 1: return r.ReadByte();
+                    case 2: return r.ReadInt16();
+                    case 4: return r.ReadInt32();
+                    default: return r.ReadInt64();
+                }
+            case 0x6F:
+                r.ReadByte();
+                if (r.ReadByte() == 0) return DBNull.Value;
+                int days = r.ReadInt32();
+                return new DateTime(1900, 1, 1).AddDays(days).AddMilliseconds(Math.Round(r.ReadUInt32() / 0.3));
+            case 0xE7:
+                r.ReadBytes(2 + 5); // 最大长度、排序规则
+                ushort length = r.ReadUInt16();
+                return length == 0xFFFF ? DBNull.Value : Encoding.Unicode.GetString(r.ReadBytes(length));
+            default:
+                throw new NotSupportedException("不支持的参数类型 0x" + type.ToString("X2"));
+        }
+    }
+
     // SQLite 没有的 SQL Server 写法：select top N ...、int identity(1,1) primary key
     static string Rewrite(string sql)
     {
@@ -135,10 +190,11 @@ static class Program
         return Regex.Replace(sql, @"\bint\s+identity\s*\(\s*\d+\s*,\s*\d+\s*\)\s+primary\s+key", "integer primary key autoincrement", RegexOptions.IgnoreCase);
     }
 
-    static void Execute(SqliteConnection db, string sql, Tokens tokens)
+    static void Execute(SqliteConnection db, string sql, Tokens tokens, List<SqliteParameter> parameters = null)
     {
         using var cmd = db.CreateCommand();
         cmd.CommandText = Rewrite(sql);
+        if (parameters != null) cmd.Parameters.AddRange(parameters);
         using var reader = cmd.ExecuteReader();
         do
         {
