@@ -73,10 +73,11 @@ namespace AlvaTro.Tests
             Ui.Get<ComboBox>(regist, "cmbXYBZ").SelectedItem = "停用";
             Ui.Get<DateTimePicker>(regist, "dtpEnd").Value = new DateTime(2030, 6, 30);
             Ui.Get<TextBox>(regist, "txtQQ").Text = "10001";
+            Ui.Get<TextBox>(regist, "txtRemark").Text = "Wang's";
             Assert.Equal(new[] { "保存成功" }, Ui.Messages(() => Ui.Click(regist)));
 
             DataRow user = User("wang");
-            Assert.Equal(new object[] { "456", "N", new DateTime(2030, 6, 30), "10001" }, new[] { user["Pwd"], user["XYBZ"], user["EndTime"], user["QQ"] });
+            Assert.Equal(new object[] { "456", "N", new DateTime(2030, 6, 30), "10001", "Wang's" }, new[] { user["Pwd"], user["XYBZ"], user["EndTime"], user["QQ"], user["Remark"] });
             Assert.Equal(new[] { "wang/停用", "li/停用", "admin/启用" }, Listed());
         }
 
@@ -92,9 +93,10 @@ namespace AlvaTro.Tests
 
             Ui.Get<TextBox>(regist, "txtName").Text = "liu";
             Ui.Get<ComboBox>(regist, "cmbXYBZ").SelectedItem = "启用";
+            Ui.Get<TextBox>(regist, "txtRemark").Text = "Liu's";
             Assert.Equal(new[] { "保存成功" }, Ui.Messages(() => Ui.Click(regist)));
             Assert.Null(User("li"));
-            Assert.Equal(new object[] { "123", "Y", new DateTime(2020, 12, 31) }, new[] { User("liu")["Pwd"], User("liu")["XYBZ"], User("liu")["EndTime"] });
+            Assert.Equal(new object[] { "123", "Y", new DateTime(2020, 12, 31), "Liu's" }, new[] { User("liu")["Pwd"], User("liu")["XYBZ"], User("liu")["EndTime"], User("liu")["Remark"] });
             Assert.Equal(new[] { "liu/启用", "admin/启用" }, Listed());
         }
 

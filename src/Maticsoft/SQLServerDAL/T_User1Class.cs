@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using SyroDex;
 
 namespace Maticsoft.SQLServerDAL
@@ -17,10 +18,9 @@ namespace Maticsoft.SQLServerDAL
         /// </summary>
         public bool Add(Maticsoft.Model.T_User1 model)
         {
-            string strSql = "insert into T_User1(Name,Pwd,XYBZ,StartTime,EndTime,ZD_RoleID,Tel,QQ,Email,Remark) values ('"
-                + model.Name + "','" + model.Pwd + "','" + model.XYBZ + "'," + ToSql(model.StartTime) + "," + ToSql(model.EndTime) + ",'"
-                + model.ZD_RoleID + "','" + model.Tel + "','" + model.QQ + "','" + model.Email + "','" + model.Remark + "')";
-            return db.ExcueSql(strSql) > 0;
+            string strSql = "insert into T_User1(Name,Pwd,XYBZ,StartTime,EndTime,ZD_RoleID,Tel,QQ,Email,Remark) values "
+                + "(@Name,@Pwd,@XYBZ,@StartTime,@EndTime,@ZD_RoleID,@Tel,@QQ,@Email,@Remark)";
+            return db.ExcueSql(strSql, Parameters(model)) > 0;
         }
 
         /// <summary>
@@ -28,11 +28,9 @@ namespace Maticsoft.SQLServerDAL
         /// </summary>
         public bool Update(Maticsoft.Model.T_User1 model)
         {
-            string strSql = "update T_User1 set Name='" + model.Name + "',Pwd='" + model.Pwd + "',XYBZ='" + model.XYBZ
-                + "',StartTime=" + ToSql(model.StartTime) + ",EndTime=" + ToSql(model.EndTime) + ",ZD_RoleID='" + model.ZD_RoleID
-                + "',Tel='" + model.Tel + "',QQ='" + model.QQ + "',Email='" + model.Email + "',Remark='" + model.Remark
-                + "' where ID=" + model.ID;
-            return db.ExcueSql(strSql) > 0;
+            string strSql = "update T_User1 set Name=@Name,Pwd=@Pwd,XYBZ=@XYBZ,StartTime=@StartTime,EndTime=@EndTime,"
+                + "ZD_RoleID=@ZD_RoleID,Tel=@Tel,QQ=@QQ,Email=@Email,Remark=@Remark where ID=@ID";
+            return db.ExcueSql(strSql, Parameters(model)) > 0;
         }
 
         /// <summary>
@@ -83,10 +81,23 @@ namespace Maticsoft.SQLServerDAL
             return db.getResultset("T_User1", "ID,Name,Pwd,XYBZ,StartTime,EndTime,ZD_RoleID,Tel,QQ,Email,Remark", strWhere, "ID");
         }
 
-        //日期转为SQL值
-        private string ToSql(DateTime? time)
+        //新增、更新语句的参数，未设日期时为 null
+        private SqlParameter[] Parameters(Maticsoft.Model.T_User1 model)
         {
-            return time.HasValue ? "'" + time.Value.ToString("yyyy-MM-dd HH:mm:ss") + "'" : "null";
+            return new[]
+            {
+                new SqlParameter("@ID", model.ID),
+                new SqlParameter("@Name", model.Name),
+                new SqlParameter("@Pwd", model.Pwd),
+                new SqlParameter("@XYBZ", model.XYBZ),
+                new SqlParameter("@StartTime", (object)model.StartTime ?? DBNull.Value),
+                new SqlParameter("@EndTime", (object)model.EndTime ?? DBNull.Value),
+                new SqlParameter("@ZD_RoleID", model.ZD_RoleID),
+                new SqlParameter("@Tel", model.Tel),
+                new SqlParameter("@QQ", model.QQ),
+                new SqlParameter("@Email", model.Email),
+                new SqlParameter("@Remark", model.Remark)
+            };
         }
         #endregion  Method
     }

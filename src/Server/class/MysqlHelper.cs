@@ -24,8 +24,9 @@ namespace SyroDex
         /// <summary>
         /// 执行sql语句
         /// </summary>
+        /// <param name="parameters">语句中 @参数 的值</param>
         /// <returns>返回受影响的行数，失败时返回0</returns>
-        public int ExcueSql(string sqlstr)
+        public int ExcueSql(string sqlstr, params SqlParameter[] parameters)
         {
             int result = 0;
             try
@@ -33,6 +34,7 @@ namespace SyroDex
                 SqlConnection connec = new SqlConnection(connectionString);
                 connec.Open();
                 SqlCommand cmd = new SqlCommand(sqlstr, connec);
+                cmd.Parameters.AddRange(parameters);
                 result = cmd.ExecuteNonQuery();
                 connec.Close();
             }
