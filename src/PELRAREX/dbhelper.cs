@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
@@ -8,7 +9,7 @@ namespace AlvaTro
 {
     public class dbhelper
     {
-        string constring = "Data Source=.;Initial Catalog=20160831;User ID=sa;Password=<password>;"; //连数据库串
+        string constring = System.Configuration.ConfigurationManager.ConnectionStrings["dbhelper"].ConnectionString; //连数据库串，在App.config的dbhelper中
         private SqlConnection conn;
 
         private SqlDataAdapter mdap;
@@ -30,20 +31,23 @@ namespace AlvaTro
             System.Data.DataTable dt = new System.Data.DataTable();
             try
             {
-                SqlConnection connection = new SqlConnection(constring);
-                connection.Open();
-                if (!string.IsNullOrEmpty(where))
-                    where = " and " + where;
-                //添加排序条件
-                string selectSql = "select " + clomuns + " from " + TableName + " where 1=1" + where + " order by " + desccolumn + " desc";
-                mdap = new SqlDataAdapter(selectSql, connection);
-                dsall = new System.Data.DataSet();
-                mdap.Fill(dsall, TableName);
-                connection.Close();
-                dt = dsall.Tables[0];
+                using (SqlConnection connection = new SqlConnection(constring))
+                {
+                    connection.Open();
+                    if (!string.IsNullOrEmpty(where))
+                        where = " and " + where;
+                    //添加排序条件
+                    string selectSql = "select " + clomuns + " from " + TableName + " where 1=1" + where + " order by " + desccolumn + " desc";
+                    mdap = new SqlDataAdapter(selectSql, connection);
+                    dsall = new System.Data.DataSet();
+                    mdap.Fill(dsall, TableName);
+                    connection.Close();
+                    dt = dsall.Tables[0];
+                }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("查询失败：" + ex.Message);
             }
             return dt;
         }

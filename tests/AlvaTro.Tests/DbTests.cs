@@ -25,9 +25,10 @@ namespace AlvaTro.Tests
             Assert.Equal(new[] { "b", "a" }, Column(db.getResultset("PK10Model", "InnerHtml", "", "time")));
             Assert.Equal(new[] { "a" }, Column(db.getResultset("PK10Model", "", "InnerHtml='a'", "time")));
             Assert.Equal(System.DateTime.Parse("2016-08-31 09:07:00"), db.getResultset("PK10Model", "time", "InnerHtml='a'", "time").Rows[0][0]);
-            // 出错时返回 0 和空表
+            // 出错时返回 0；查询出错时提示，返回空表
             Assert.Equal(0, db.ExcueSql("insert into NoSuchTable values (1)"));
-            Assert.Equal(0, db.getResultset("NoSuchTable", "*", "", "time").Rows.Count);
+            AssertFails(() => db.getResultset("NoSuchTable", "*", "", "time"));
+            AssertFails(() => db.getResultset_Cout("NoSuchTable", "*", "", "time", 2));
         }
 
         [Fact]
@@ -62,6 +63,17 @@ namespace AlvaTro.Tests
             Ui.LoadDraws();
             DataTable dt = new dbhelper().getResultset("PK10Model", "InnerHtml", "time < '2016-08-31 09:20:00'", "time");
             Assert.Equal(new[] { "5730002016-08-31 09:17:00" + Ui.Draws[3], "5729992016-08-31 09:12:00" + Ui.Draws[4], "5729982016-08-31 09:07:00" + Ui.Draws[5] }, Column(dt));
+            // 排序列为空，语句出错
+            AssertFails(() => new dbhelper().getResultset("PK10Model", "InnerHtml", "", ""));
+        }
+
+        // 查询出错：提示一次“查询失败”，返回空表
+        void AssertFails(System.Func<DataTable> query)
+        {
+            DataTable dt = null;
+            List<string> shown = Ui.Messages(() => dt = query());
+            Assert.StartsWith("查询失败：", Assert.Single(shown));
+            Assert.Equal(0, dt.Rows.Count);
         }
     }
 }

@@ -31,12 +31,14 @@ namespace SyroDex
             int result = 0;
             try
             {
-                SqlConnection connec = new SqlConnection(connectionString);
-                connec.Open();
-                SqlCommand cmd = new SqlCommand(sqlstr, connec);
-                cmd.Parameters.AddRange(parameters);
-                result = cmd.ExecuteNonQuery();
-                connec.Close();
+                using (SqlConnection connec = new SqlConnection(connectionString))
+                {
+                    connec.Open();
+                    SqlCommand cmd = new SqlCommand(sqlstr, connec);
+                    cmd.Parameters.AddRange(parameters);
+                    result = cmd.ExecuteNonQuery();
+                    connec.Close();
+                }
             }
             catch (Exception ed)
             {
@@ -86,19 +88,21 @@ namespace SyroDex
                     where = " where " + where;
 
                 }
-                SqlConnection connec = new SqlConnection(connectionString);
-                connec.Open();
+                using (SqlConnection connec = new SqlConnection(connectionString))
+                {
+                    connec.Open();
 
-                string sqlstr = "select " + clomuns + " from " + TableName + where + " order by " + desccolumn + " desc";
-                mdap = new SqlDataAdapter(sqlstr, connec);
-                dsall = new DataSet();
-                mdap.Fill(dsall, TableName);
-                connec.Close();
-                data = dsall.Tables[0];
+                    string sqlstr = "select " + clomuns + " from " + TableName + where + " order by " + desccolumn + " desc";
+                    mdap = new SqlDataAdapter(sqlstr, connec);
+                    dsall = new DataSet();
+                    mdap.Fill(dsall, TableName);
+                    connec.Close();
+                    data = dsall.Tables[0];
+                }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("查询失败：" + ex.Message);
             }
             return data;
         }
@@ -116,19 +120,21 @@ namespace SyroDex
                     where = " where " + where;
 
                 }
-                SqlConnection connec = new SqlConnection(connectionString);
-                connec.Open();
+                using (SqlConnection connec = new SqlConnection(connectionString))
+                {
+                    connec.Open();
 
-                string sqlstr = "select  top " + Count + clomuns + " from " + TableName + where + " order by " + desccolumn + " desc";
-                mdap = new SqlDataAdapter(sqlstr, connec);
-                dsall = new DataSet();
-                mdap.Fill(dsall, TableName);
-                connec.Close();
-                data = dsall.Tables[0];
+                    string sqlstr = "select  top " + Count + " " + clomuns + " from " + TableName + where + " order by " + desccolumn + " desc";
+                    mdap = new SqlDataAdapter(sqlstr, connec);
+                    dsall = new DataSet();
+                    mdap.Fill(dsall, TableName);
+                    connec.Close();
+                    data = dsall.Tables[0];
+                }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("查询失败：" + ex.Message);
             }
             return data;
         }
