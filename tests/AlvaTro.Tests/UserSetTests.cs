@@ -61,6 +61,10 @@ namespace AlvaTro.Tests
             Assert.Equal(new[] { "li/停用", "admin/启用" }, Listed());
             Assert.Equal(new[] { "用户名", "密码", "启用状态", "用户启用日期", "用户截止日期", "使用时间设定", "删除", "用户详情/修改" },
                 Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
+
+            // 点列头的文字（行号 -1）：不打开、不删除任何用户
+            Assert.Empty(Ui.Messages(() => Ui.Call(form, "PostData_CellContentClick", Grid, new DataGridViewCellEventArgs(1, -1))));
+            Assert.Equal(new[] { "li/停用", "admin/启用" }, Listed());
         }
 
         [Fact]

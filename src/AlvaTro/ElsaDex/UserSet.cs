@@ -107,6 +107,8 @@ namespace ElsaDex
         private void PostData_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             var index = e.RowIndex;
+            //点列头的文字时行号为-1，不是用户行
+            if (index < 0) return;
             var ids = ((DataRowView) PostData.Rows[index].DataBoundItem).Row.ItemArray[0].ToString();
 
             if (PostData.CurrentCell.Value == (object) "使用时间设定")
