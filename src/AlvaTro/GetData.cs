@@ -134,7 +134,8 @@ namespace AlvaTro
             }
             Z_No = Mill;
             MysqlHelper bll = new MysqlHelper();
-            dt = (DataTable)bll.getResultset_Cout("PK10Model", "*", "", "time", Z_No);
+            //多取一期：最早一期的差值用来判断它的下一期
+            dt = (DataTable)bll.getResultset_Cout("PK10Model", "*", "", "time", Z_No + 1);
             #endregion
             Drowing();
         }
@@ -182,7 +183,10 @@ namespace AlvaTro
         private void DrawImage()
         {
             #region 获取目前的类型 0=放大 1=缩小 3=移动
+            Image old = ImagePanel.Image;
             ImagePanel.Image = getBitMapFile(thiswidth, thisheight, GUNLTYPE);
+            //释放上一张图表
+            if (old != null) old.Dispose();
 
             #endregion
 
@@ -257,12 +261,12 @@ namespace AlvaTro
 
             #region  筛选符合数据并合成字符串
             //清除原来的集合
-            if (PKList.Count != 0)
+            if (PKList.Count > 1)
             {
                 ContenNo = new List<PK10Model>();
-                if (this.Z_No > PKList.Count)
+                if (this.Z_No > PKList.Count - 1)
                 {
-                    this.Z_No = PKList.Count;
+                    this.Z_No = PKList.Count - 1;
                 }
                 for (int i = 0; i < this.Z_No; i++)
                 {
@@ -275,9 +279,10 @@ namespace AlvaTro
                     {
                          string Left = Model.Number.Substring(0, 15);
                          string Right = Model.Number.Substring(15, Model.Number.Length - 15);
-                        //获取 最大数减去最小数的结果判断
-                       string left= Model.Number.Substring(0,2);
-                       string Right_ = Model.Number.Substring(Model.Number.Length - 2, 2);
+                        //获取 上一期 最大数减去最小数的结果，判断本期
+                       PK10Model Last = PKList[PKList.IndexOf(Model) + 1];
+                       string left= Last.Number.Substring(0,2);
+                       string Right_ = Last.Number.Substring(Last.Number.Length - 2, 2);
                        int RLone = int.Parse(left) - int.Parse(Right_);
                         //判断结果
                         string IsOneNO = string.Empty;
@@ -464,7 +469,8 @@ namespace AlvaTro
             else
             {
                 GUNLTYPE = 1;
-                thiswidth = (int)(thiswidth * 0.9);
+                //不小于10：为0时无法建图，小于10时放大不回来
+                thiswidth = Math.Max((int)(thiswidth * 0.9), 10);
                 thisheight = (int)(thiswidth * 0.9);
                 Inizbz.Y = this.thisheight;
                 this.Drowing();
@@ -488,6 +494,8 @@ namespace AlvaTro
         private Bitmap getBitMapFile(int width, int height, int type)
         {
 
+            //释放滚轮时新建而未显示的图片
+            if (img != null && img != ImagePanel.Image) img.Dispose();
             img = new Bitmap(width, height);
             //生成Graphics类上的GDI+绘图图面
             Graphics g = Graphics.FromImage(img);
@@ -547,19 +555,20 @@ namespace AlvaTro
                     //中奖 颜色 为黑色
                     if (IsBlue[i] == "0")
                     {
-                        g.FillEllipse(new SolidBrush(Color.FromArgb(0, 0, 0)), r1);
+                        using (SolidBrush b = new SolidBrush(Color.FromArgb(0, 0, 0))) g.FillEllipse(b, r1);
                     }
                     //未中奖 颜色 为红色
                     if (IsBlue[i] == "1")
                     {
-                        g.FillEllipse(new SolidBrush(Color.FromArgb(250, 0, 0)), r1);
+                        using (SolidBrush b = new SolidBrush(Color.FromArgb(250, 0, 0))) g.FillEllipse(b, r1);
                     }
 
                 }
+                p.Dispose();
             }
             Point StarPoint = new Point(20 + XZDW, MaxY + YZDW);
             Point EndPoint = new Point(20 + XZDW, YZDW);
-            g.DrawLine(new Pen(Brushes.Black, 1), StarPoint, EndPoint);
+            g.DrawLine(Pens.Black, StarPoint, EndPoint);
 
             for (l = 21; l > 0; l--)
             {
@@ -572,11 +581,12 @@ namespace AlvaTro
                 {
                     Directendpic = new Point(MaxX + XZDW, MaxY * l / 21 - 5 + YZDW);
                 }
-                g.DrawString( key.ToString(), new Font("宋体 ", 8), Brushes.Black, new Point(0 + XZDW, MaxY * l / 21 - 13 + YZDW));
-                g.DrawLine(new Pen(Brushes.Black, 1), Directstartpic, Directendpic);
+                using (Font font = new Font("宋体 ", 8)) g.DrawString( key.ToString(), font, Brushes.Black, new Point(0 + XZDW, MaxY * l / 21 - 13 + YZDW));
+                g.DrawLine(Pens.Black, Directstartpic, Directendpic);
 
             }
             g.TranslateTransform(100, 50);
+            g.Dispose();
             return img;
         }
 
