@@ -99,7 +99,6 @@ namespace AlvaTro
             YZDW = 0;
             YZDW1 = 0;
             GUNLTYPE = 0;
-            thiswidth = thiswidth;
             thisheight = thiswidth;
             Inizbz.Y = this.thisheight;
             dt.Clear();
@@ -135,7 +134,7 @@ namespace AlvaTro
             Z_No = Mill;
             MysqlHelper bll = new MysqlHelper();
             //多取一期：最早一期的差值用来判断它的下一期
-            dt = (DataTable)bll.getResultset_Cout("PK10Model", "*", "", "time", Z_No + 1);
+            dt = bll.getResultset_Cout("PK10Model", "*", "", "time", Z_No + 1);
             #endregion
             Drowing();
         }
@@ -172,7 +171,6 @@ namespace AlvaTro
                 Mill = Convert.ToInt32(Pinput.Text);
             }
             Z_No = Mill;
-            List<PK10Model> list = new List<PK10Model>();
             PK10data("");
 
 
@@ -454,9 +452,7 @@ namespace AlvaTro
         /// <param name="e"></param>
         private void panel1_MouseWheel(object sender, MouseEventArgs e)
         {
-            int x = MaxX;
-            int y = MaxY;
-            img = new Bitmap(x, y);
+            img = new Bitmap(MaxX, MaxY);
             if (e.Delta > 0)
             {
                 GUNLTYPE = 0;
@@ -509,8 +505,7 @@ namespace AlvaTro
 
             for (l = 0; l < this.SlnList.Items.Count; l++)
             {
-                string SlnName2 = "";
-                SlnName2 = SlnList.Items[l].SubItems[0].Text;
+                string SlnName2 = SlnList.Items[l].SubItems[0].Text;
                 string[] subitemarray = SlnList.Items[l].SubItems[1].Text.Split(new string[] { "$" }, StringSplitOptions.RemoveEmptyEntries);
 
 
@@ -594,8 +589,6 @@ namespace AlvaTro
         private void ImagePanel_MouseHover(object sender, EventArgs e)
         {
             Point pic = ImagePanel.PointToClient(Control.MousePosition);
-            int x = pic.X;
-            int y = pic.Y;
             int starx = pic.X - 10;
             int endx = pic.X + 10;
 
@@ -611,8 +604,6 @@ namespace AlvaTro
         private void ImagePanel_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             Point pic = ImagePanel.PointToClient(Control.MousePosition);
-            int x = pic.X;
-            int y = pic.Y;
             int starx = pic.X - 10;
             int endx = pic.X + 10;
 
