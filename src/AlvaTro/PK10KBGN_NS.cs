@@ -103,12 +103,11 @@ namespace AlvaTro
             }
             ForPointList.Clear();
             #endregion
-            int _Z_No = Convert.ToInt32(radiochecked);
+            Z_No = Convert.ToInt32(radiochecked);
             if (Pinput.Text != "自输入" && !string.IsNullOrEmpty(Pinput.Text))
             {
-                _Z_No = Convert.ToInt32(Pinput.Text);
+                Z_No = Convert.ToInt32(Pinput.Text);
             }
-            Z_No = _Z_No;
 
             if (Z_No == 0)
             {
@@ -352,8 +351,7 @@ namespace AlvaTro
             #endregion
             #region
             MysqlHelper my = new MysqlHelper();
-            DataTable dt = new DataTable();
-            dt = my.getResultset("PK10Model", "*", "", "time");
+            DataTable dt = my.getResultset("PK10Model", "*", "", "time");
             string innerhtml = string.Empty;
             if (dt.Rows.Count != 0)
             {
@@ -436,7 +434,7 @@ namespace AlvaTro
 
         private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar != 8 && !char.IsDigit(e.KeyChar))
+            if (e.KeyChar != 8 && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
