@@ -26,8 +26,7 @@ namespace ElsaDex
 
         private void UserSet_Load(object sender, EventArgs e)
         {
-            var dt = new DataTable();
-            dt = db.GetList("");
+            var dt = db.GetList("");
             foreach (DataRow dr in dt.Rows)
             {
                 if (dr["XYBZ"].ToString() == "Y")
@@ -69,8 +68,7 @@ namespace ElsaDex
 
         public void ReloadData()
         {
-            var dt = new DataTable();
-            dt = db.GetList("");
+            var dt = db.GetList("");
             foreach (DataRow dr in dt.Rows)
             {
                 if (dr["XYBZ"].ToString() == "Y")
@@ -87,8 +85,7 @@ namespace ElsaDex
 
         public void RefreshuData()
         {
-            var dt = new DataTable();
-            dt = db.GetList("");
+            var dt = db.GetList("");
             foreach (DataRow dr in dt.Rows)
             {
                 if (dr["XYBZ"].ToString() == "Y")
@@ -130,8 +127,7 @@ namespace ElsaDex
 
             if (PostData.CurrentCell.Value == (object) "删除")
             {
-                Maticsoft.Model.T_User1 model = new Maticsoft.Model.T_User1();
-                model = db.GetModel(ids);
+                Maticsoft.Model.T_User1 model = db.GetModel(ids);
                 if (model.ZD_RoleID == "1")
                 {
 
