@@ -218,10 +218,10 @@ namespace AlvaTro
         //解析并绘制图表
         public void PK10data(string Data)
         {
-            web_DocumentCompleted(Data);
+            ParseAndDraw(Data);
         }
 
-        private void web_DocumentCompleted(string data)
+        private void ParseAndDraw(string data)
         {
             string DataString = string.Empty;
             if (dt.Rows.Count != 0)
